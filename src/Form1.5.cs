@@ -1,0 +1,117 @@
+using System;
+using System.Drawing.Drawing2D;
+using System.Windows.Forms;
+
+namespace DP
+{
+    public partial class Form1 : Form
+    {
+        /// <summary>
+        /// 4.1从PC出去的数据包
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void button4_Click(object sender, EventArgs e)
+        {
+            SentCmd(19);  //coarse
+        }
+
+        private void label35_MouseHover_1(object sender, EventArgs e)
+        {
+            pictureBox3.Visible = true;
+        }
+
+        private void label35_MouseLeave_1(object sender, EventArgs e)
+        {
+            pictureBox3.Visible = false;
+        }
+
+        private void timer1_Tick(object sender, EventArgs e)
+        {
+
+        }
+
+        private void button13_Click(object sender, EventArgs e)
+        {
+            fm_Color fm = new fm_Color();
+            fm.Show(this);
+        }
+
+        private void btRecord_Click(object sender, EventArgs e)
+        {
+            // Recording never starts, pauses or resumes while the port is closed.
+            if (serialPort1.IsOpen == false)
+            {
+                MessageBox.Show("please choose serial port,then open");
+                return;
+            }
+            string filename, fn;
+            filename = "";
+            fn = "";
+            SaveFileDialog savefiledialog = new SaveFileDialog();
+            savefiledialog.Filter = "2003 xls files(*.xls)|*.xls";
+
+            // The time uses underscores because ':' is not allowed in Windows file names.
+            fn = "MFDP" + DateTime.Now.ToString("yyyy-MM-dd HH_mm_ss");
+
+            savefiledialog.FileName = fn;
+            savefiledialog.AddExtension = true;
+            savefiledialog.RestoreDirectory = true;
+
+            // ExcelSaveIndex is 0 when idle, 1 while recording and 2 when paused. Only state 0
+            // falls through to the file dialog, so pause and resume keep the current file.
+            if (psys.ExcelSaveIndex == 0)//没有在记录，点击记录
+            {
+                ;
+            }
+            else
+            {
+                // Pausing and resuming return straight away, without asking for a file again.
+                if (psys.ExcelSaveIndex == 1)// 记录->结束记录
+                {
+                    btRecord.Text = "Record";
+                    psys.ExcelSaveIndex = 2;
+                    return;
+                }
+                else                            //暂停->记录
+                {
+                    btRecord.Text = "Pause Record";
+                    psys.ExcelSaveIndex = 1;
+                    return;
+                }
+            }
+
+            DialogResult savefiledialog_re = savefiledialog.ShowDialog();
+
+            if (savefiledialog_re == DialogResult.OK)
+            {
+                btRecord.Text = "Pause Record";
+
+                filename = savefiledialog.FileName.ToString();
+                psys.excelPath = filename;
+
+                try
+                {
+                }
+                catch
+                {
+
+                }
+                savefiledialog.Dispose();
+
+                // Recording starts only after the user confirms a file; cancelling the dialog
+                // leaves the state at 0.
+                psys.ExcelSaveIndex = 1;
+                // Each new file restarts the save sequence from step 0.
+                psys.SaveExcelStep = 0;
+                // The timer3 tick period is 100 ms.
+                timer3.Interval = 100;
+            }
+        }
+
+        private void button10_Click(object sender, EventArgs e)
+        {
+            SentCmd(20);    //fine
+        }
+    }
+}
