@@ -1,5 +1,4 @@
 using Microsoft.VisualBasic;
-using Microsoft.VisualBasic.PowerPacks;
 using System;
 using System.IO.Ports;
 using System.Windows.Forms;

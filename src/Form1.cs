@@ -251,11 +251,11 @@ namespace DP
         {
             // The port is closed first so no more serial data comes in while Excel is shut down.
             serialPort1.Close();
-            // Drops this process's COM reference to the Excel application. Every later Excel call
-            // below runs inside the try, so any failure is swallowed by the empty catch.
-            Marshal.ReleaseComObject(excel);//释放Excel对象
             try
             {
+                // Drops this process's COM reference to the Excel application. It runs inside the
+                // try with every Excel call after it, so any failure is swallowed by the empty catch.
+                Marshal.ReleaseComObject(excel);//释放Excel对象
                 excel.Workbooks.Close();//关闭EXCEL
                 excel = null;
                 excel.Quit(); //退出EXCEL
@@ -322,7 +322,6 @@ namespace DP
             pictureboxSerial.Region = rg;
             pictureBox2.Region = rg;
             gp.Dispose();
-            rg.Dispose();
             // The lamps start black, meaning idle or not connected, until serial activity
             // recolours them.
             pictureboxSerial.BackColor = Color.Black;

@@ -1,0 +1,35 @@
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace DP.Tests
+{
+    public class StartTests
+    {
+        [Fact]
+        public void StartListsThePortsAndShowsTheClock()
+        {
+            var form = Ui.Open();
+            try
+            {
+                var ports = Ui.Get<ComboBox>(form, "comboBoxCom");
+                var serial = form.GetType().GetField("serialPort1", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).FieldType;
+                var names = (string[])serial.GetMethod("GetPortNames").Invoke(null, null);
+                Assert.Equal(names, ports.Items.Cast<string>());
+                Assert.Equal(0, ports.SelectedIndex);
+                Assert.Equal(0, Ui.Get<ComboBox>(form, "comboxBatu").SelectedIndex);
+                Assert.Equal(0, Ui.Get<ComboBox>(form, "comboBoxParity").SelectedIndex);
+                Assert.Equal(0, Ui.Get<ComboBox>(form, "comboBoxStopBits").SelectedIndex);
+                Assert.Equal(Color.Black, Ui.Get<PictureBox>(form, "pictureboxSerial").BackColor);
+                Assert.Equal(Color.Black, Ui.Get<PictureBox>(form, "pictureBox2").BackColor);
+                var clock = Ui.Get<ToolStripStatusLabel>(form, "toolStripStatusLabelTime");
+                Assert.True(Ui.Pump(() => clock.Text.StartsWith("系统当前时间：")), clock.Text);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+    }
+}
