@@ -26,9 +26,43 @@ namespace DP
             pictureBox3.Visible = false;
         }
 
+        // timer3 的计数：每 10 次 (1 秒) 记录一行
+        private int recordTicks;
+
+        /// <summary>
+        /// While recording, step 0 writes the header row and saves the workbook as
+        /// psys.excelPath. After that, SaveExcelStep is the last row written, and one row of
+        /// readings is added and saved every tenth tick.
+        /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
-
+            if (psys.ExcelSaveIndex != 1)
+            {
+                return;
+            }
+            if (psys.SaveExcelStep == 0)
+            {
+                wSheet.Cells[1, 1] = "time";
+                wSheet.Cells[1, 2] = "T";
+                wSheet.Cells[1, 3] = "RH";
+                wSheet.Cells[1, 4] = "DP";
+                wBook.SaveAs(psys.excelPath);
+                psys.SaveExcelStep = 1;
+                recordTicks = 0;
+                return;
+            }
+            if (++recordTicks < 10)
+            {
+                return;
+            }
+            recordTicks = 0;
+            int row = ++psys.SaveExcelStep;
+            wSheet.Cells[row, 1] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            wSheet.Cells[row, 2] = labelTdata.Text;
+            wSheet.Cells[row, 3] = labelRHdata.Text;
+            wSheet.Cells[row, 4] = labelDpdata.Text;
+            wBook.Save();
+            tbRecordCt.Text = Convert.ToString(row - 1);
         }
 
         private void button13_Click(object sender, EventArgs e)
@@ -92,6 +126,8 @@ namespace DP
 
                 try
                 {
+                    wBook = excel.Workbooks.Add(Type.Missing);
+                    wSheet = (Microsoft.Office.Interop.Excel.Worksheet)wBook.ActiveSheet;
                 }
                 catch
                 {

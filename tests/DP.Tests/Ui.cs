@@ -21,7 +21,11 @@ namespace DP.Tests
 
         public static T Get<T>(object owner, string name)
         {
-            return (T)owner.GetType().GetField(name, Any).GetValue(owner);
+            for (var type = owner.GetType(); ; type = type.BaseType)
+            {
+                var field = type.GetField(name, Any);
+                if (field != null) return (T)field.GetValue(owner);
+            }
         }
 
         public static object Call(object owner, string name, params object[] args)
@@ -86,22 +90,10 @@ namespace DP.Tests
                 }
                 else if (kind.EndsWith("DialogForm") && SaveAs != null)
                 {
-                    // The dialog's own file name box is the first ComboBox of the form.
-                    Find<ComboBox>(open).Text = SaveAs;
+                    Ui.Get<ComboBox>(Ui.Get<CommonDialog>(open, "owner"), "fileNameComboBox").Text = SaveAs;
                     open.AcceptButton.PerformClick();
                 }
             }
-        }
-
-        static T Find<T>(Control root) where T : Control
-        {
-            foreach (Control c in root.Controls)
-            {
-                if (c is T found) return found;
-                var inner = Find<T>(c);
-                if (inner != null) return inner;
-            }
-            return null;
         }
 
         public bool Saw(string text)
