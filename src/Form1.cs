@@ -19,7 +19,7 @@ namespace DP
 
         private Button btnOpenserialPort;
         private ComboBox comboBoxCom;
-        private SerialPort serialPort1;
+        internal SerialPort serialPort1;
         private SaveFileDialog saveFileDialog1;
         private ToolStripStatusLabel toolStripStatusERR;
         private ToolStripStatusLabel toolStripStatusLabel1;
