@@ -64,7 +64,8 @@ namespace DP.Tests
 
     /// <summary>
     /// Accepts every message box and file dialog that opens while it lives, and keeps the texts
-    /// of the message boxes. A save dialog is answered with SaveAs, when one is given.
+    /// of the message boxes. A save dialog is answered with SaveAs, when one is given; another
+    /// window shown as a dialog is closed, its texts kept.
     /// </summary>
     sealed class Boxes : IDisposable
     {
@@ -92,6 +93,12 @@ namespace DP.Tests
                 {
                     Ui.Get<ComboBox>(Ui.Get<CommonDialog>(open, "owner"), "fileNameComboBox").Text = SaveAs;
                     open.AcceptButton.PerformClick();
+                }
+                else if (open.Modal && !kind.EndsWith("DialogForm"))
+                {
+                    // A window of the program shown as a dialog: its texts are kept and it is closed.
+                    Texts.Add(string.Join("\n", open.Controls.Cast<Control>().Select(c => c.Text)));
+                    open.Close();
                 }
             }
         }
