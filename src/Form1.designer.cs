@@ -1388,6 +1388,7 @@ namespace DP
             this.comboxRly1.Location = new System.Drawing.Point(78, 127);
             this.comboxRly1.Name = "comboxRly1";
             this.comboxRly1.Size = new System.Drawing.Size(70, 21);
+            this.comboxRly1.SelectedIndex = 0;
             // 
             // TbRly1OnStyle
             // 
@@ -1436,6 +1437,7 @@ namespace DP
             this.comboxRly2.Location = new System.Drawing.Point(78, 154);
             this.comboxRly2.Name = "comboxRly2";
             this.comboxRly2.Size = new System.Drawing.Size(70, 21);
+            this.comboxRly2.SelectedIndex = 0;
             // 
             // TbRly2OnStyle
             // 
@@ -1484,6 +1486,7 @@ namespace DP
             this.comboxRly3.Location = new System.Drawing.Point(78, 181);
             this.comboxRly3.Name = "comboxRly3";
             this.comboxRly3.Size = new System.Drawing.Size(70, 21);
+            this.comboxRly3.SelectedIndex = 0;
             // 
             // TbRly3OnStyle
             // 
