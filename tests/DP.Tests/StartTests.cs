@@ -14,7 +14,7 @@ namespace DP.Tests
             try
             {
                 var ports = Ui.Get<ComboBox>(form, "comboBoxCom");
-                var serial = form.GetType().GetField("serialPort1", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).FieldType;
+                var serial = Ui.Get<object>(form, "serialPort1").GetType();
                 var names = (string[])serial.GetMethod("GetPortNames").Invoke(null, null);
                 Assert.Equal(names, ports.Items.Cast<string>());
                 Assert.Equal(0, ports.SelectedIndex);
