@@ -657,15 +657,16 @@ namespace DP
                                 catch
                                 {
                                     // After a failed write the port is closed and reopened once,
-                                    // and any error from that is ignored. The state still moves to
+                                    // and an error from that is shown. The state still moves to
                                     // 2, so the missing reply ends in the usual timeout in step 4.
                                     try
                                     {
                                         serialPort1.Close();
                                         serialPort1.Open();
                                     }
-                                    catch
+                                    catch (Exception msg)
                                     {
+                                        MessageBox.Show("Error:" + msg.Message, "Error");
                                     }
                                 }
 
@@ -1060,6 +1061,8 @@ namespace DP
                 }
                 catch (Exception msg)
                 {
+                    btnOpenserialPort.Text = "Connect";
+                    pictureboxSerial.BackColor = Color.Black;
                     MessageBox.Show("Error:" + msg.Message, "Error");
                 }
             }

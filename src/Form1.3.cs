@@ -45,9 +45,8 @@ namespace DP
         #region 操作串口函数
         private void timerStatueShowTime_Tick(object sender, EventArgs e)
         {
-            // "hh" is the 12-hour clock and has no AM/PM marker, so morning and evening times look
-            // the same.
-            toolStripStatusLabelTime.Text = "系统当前时间：" + System.DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+            // "HH" is the 24-hour clock, so morning and evening times differ.
+            toolStripStatusLabelTime.Text = "系统当前时间：" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             timerStatueShowTime.Interval = 1000;
         }
 
@@ -200,8 +199,8 @@ namespace DP
             float disDp;
 
 
-            // 245 covers the bytes before the CRC: a 3-byte header plus 122 registers × 2 bytes,
-            // which gives 3 + 244 = 247. The call checks that many bytes against the CRC at
+            // 245 covers the bytes before the CRC: a 3-byte header plus 121 registers × 2 bytes,
+            // which gives 3 + 242 = 245. The call checks that many bytes against the CRC at
             // 245/246. A reply that fails the check leaves every control unchanged.
             reCrc = RXDCrcCheck(245);
             if (reCrc == 0)
@@ -220,8 +219,9 @@ namespace DP
             }
 
             #region  显示开关序号处理
-            // psys.displaySwitch is only updated from register 33 further down. These radio
-            // buttons therefore show the value from the previous frame, not from this one.
+            // psys.displaySwitch comes from register 33 of this frame before the radio buttons
+            // are set from it.
+            psys.displaySwitch = psys.jiemaBuf[33];
             if ((psys.displaySwitch & 0x01) == 0)
             {
                 RbshowSwitch1.Checked = false; RbshowSwitch_1.Checked = true;
@@ -308,34 +308,6 @@ namespace DP
             labelProductNum.Text = "MFDP" + sproductNum;
             #endregion
 
-            #region 当前数据
-            // These labels are built with the unit text selected before this frame is applied. The
-            // unit combos are only updated further down.
-            labelTdata.Text = Int32ToString2point(psys.jiemaBuf[1]) + cbUnit1.Text;
-            labelRHdata.Text = Int32ToString2point(psys.jiemaBuf[2]) + cbUnit2.Text;
-
-            // The register holds a signed dew point scaled by register 4. The (short) cast
-            // restores negatives: 0xFF38 with a divisor of 100 gives -200/100 = -2.00. A divisor
-            // of 0 produces infinity or NaN instead of throwing. Divisors outside 1/100/1000/10000
-            // leave the label unchanged.
-            disDp = (float)Math.Round(((short)psys.jiemaBuf[3] * 1.0) / psys.jiemaBuf[4], 4);
-
-            switch (psys.jiemaBuf[4])
-            {
-                case 1:
-                    labelDpdata.Text = Math.Round(disDp, 2).ToString("f2") + cbUnit3.Text;
-                    break;
-                case 100:
-                    labelDpdata.Text = Math.Round(disDp, 2).ToString("f2") + cbUnit3.Text;
-                    break;
-                case 1000:
-                    labelDpdata.Text = Math.Round(disDp, 3).ToString("f3") + cbUnit3.Text;
-                    break;
-                case 10000:
-                    labelDpdata.Text = Math.Round(disDp, 4).ToString("f4") + cbUnit3.Text;
-                    break;
-            }
-            #endregion
             #region 显示的单位
             if (psys.jiemaBuf[5] <= 1)
             {
@@ -365,6 +337,33 @@ namespace DP
             else
             {
                 cbUnit3.SelectedIndex = 0;
+            }
+            #endregion
+            #region 当前数据
+            // These labels are built with the unit text that this frame has just selected above.
+            labelTdata.Text = Int32ToString2point(psys.jiemaBuf[1]) + cbUnit1.Text;
+            labelRHdata.Text = Int32ToString2point(psys.jiemaBuf[2]) + cbUnit2.Text;
+
+            // The register holds a signed dew point scaled by register 4. The (short) cast
+            // restores negatives: 0xFF38 with a divisor of 100 gives -200/100 = -2.00. A divisor
+            // of 0 produces infinity or NaN instead of throwing. Divisors outside 1/100/1000/10000
+            // leave the label unchanged.
+            disDp = (float)Math.Round(((short)psys.jiemaBuf[3] * 1.0) / psys.jiemaBuf[4], 4);
+
+            switch (psys.jiemaBuf[4])
+            {
+                case 1:
+                    labelDpdata.Text = Math.Round(disDp, 2).ToString("f2") + cbUnit3.Text;
+                    break;
+                case 100:
+                    labelDpdata.Text = Math.Round(disDp, 2).ToString("f2") + cbUnit3.Text;
+                    break;
+                case 1000:
+                    labelDpdata.Text = Math.Round(disDp, 3).ToString("f3") + cbUnit3.Text;
+                    break;
+                case 10000:
+                    labelDpdata.Text = Math.Round(disDp, 4).ToString("f4") + cbUnit3.Text;
+                    break;
             }
             #endregion
             #region 输入生效规则
@@ -882,7 +881,6 @@ namespace DP
             psys.dpAutoRange = psys.jiemaBuf[9];
 
 
-            psys.displaySwitch = psys.jiemaBuf[33];
             psys.cleanSound = psys.jiemaBuf[34];
 
             // Register 82 holds tenths. Preset values select a list entry. Any other value is
@@ -931,10 +929,10 @@ namespace DP
             psys.TxdBuf[1] = 0x55;
             psys.TxdBuf[2] = 0xBB;
             psys.TxdBuf[3] = System.Convert.ToByte(length & 0xFF);
-            // ToInt16 limits the baud rate to 32767. A text such as 38400 makes this line throw
+            // ToUInt16 takes baud rates up to 65535, such as 38400 and 57600; a larger text throws
             // before anything is sent.
-            psys.TxdBuf[4] = System.Convert.ToByte((System.Convert.ToInt16(comboxBatu.Text)) >> 8);
-            psys.TxdBuf[5] = System.Convert.ToByte((System.Convert.ToInt16(comboxBatu.Text)) & 0xff);
+            psys.TxdBuf[4] = System.Convert.ToByte((System.Convert.ToUInt16(comboxBatu.Text)) >> 8);
+            psys.TxdBuf[5] = System.Convert.ToByte((System.Convert.ToUInt16(comboxBatu.Text)) & 0xff);
 
             // Parity is sent as the combo index, which matches the 0/1/2 mapping used when
             // decoding register 11.

@@ -99,7 +99,7 @@ namespace DP
             // setpoints, and the on and off delays.
             TOTxdBuf(35, 36, stringToint16(TbRly1OnStyle.Text, 0));
             TOTxdBuf(37, 38, stringToint16(TbRly1Set1.Text, 1));
-            TOTxdBuf(39, 40, stringToint16(TbRly2Set1.Text, 1));
+            TOTxdBuf(39, 40, stringToint16(TbRly1Set2.Text, 1));
             TOTxdBuf(41, 42, stringToint16(TbRly1DlyOn.Text, 0));
             TOTxdBuf(43, 44, stringToint16(TbRly1DlyOff.Text, 0));
             psys.TxdBuf[45] = Convert.ToByte(comboxRly2.SelectedIndex);

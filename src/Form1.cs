@@ -253,12 +253,12 @@ namespace DP
             serialPort1.Close();
             try
             {
-                // Drops this process's COM reference to the Excel application. It runs inside the
-                // try with every Excel call after it, so any failure is swallowed by the empty catch.
-                Marshal.ReleaseComObject(excel);//释放Excel对象
                 excel.Workbooks.Close();//关闭EXCEL
-                excel = null;
                 excel.Quit(); //退出EXCEL
+                // Drops this process's COM reference to the Excel application once it has quit. It
+                // runs inside the try, so any failure is swallowed by the empty catch.
+                Marshal.ReleaseComObject(excel);//释放Excel对象
+                excel = null;
                 System.Windows.Forms.Application.Exit();
                 GC.Collect(GC.GetGeneration(wSheet));
                 GC.Collect(GC.GetGeneration(wBook));

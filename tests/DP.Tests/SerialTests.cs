@@ -96,7 +96,7 @@ namespace DP.Tests
         }
 
         [Fact]
-        public void AReplyWithABadCrcChangesNothing()
+        public void AReplyWithABadCrcChangesNothingAndAGoodOneShowsItsOwnDisplaySwitches()
         {
             var form = Ui.Open();
             try
@@ -106,6 +106,8 @@ namespace DP.Tests
                 var reply = new byte[247];
                 reply[0] = 0xff; reply[1] = 0x03; reply[2] = 242;
                 reply[3] = 0x12; reply[4] = 0x31;
+                reply[3 + 2 * 33 + 1] = 0x05;
+                psys.displaySwitch = 0x02;
                 ushort crc = Crc(reply, 245);
                 reply[245] = (byte)(crc + 1);
                 reply[246] = (byte)(crc >> 8);
@@ -116,6 +118,9 @@ namespace DP.Tests
                 psys.rxdBuf[245] = (byte)crc;
                 Ui.Call(form, "Jiema");
                 Assert.Equal("MFDP1231", model.Text);
+                Assert.True(Ui.Get<RadioButton>(form, "RbshowSwitch1").Checked);
+                Assert.True(Ui.Get<RadioButton>(form, "RbshowSwitch_2").Checked);
+                Assert.True(Ui.Get<RadioButton>(form, "RbshowSwitch3").Checked);
             }
             finally
             {

@@ -167,17 +167,17 @@ namespace DP.Tests
         public void Rs485SettingsAndNewAddress()
         {
             Start();
-            Set("comboxBatu", "19200");
+            Set("comboxBatu", "38400");
             Pick("comboBoxParity", 2);
             Pick("comboBoxStopBits", 1);
             Set("tbNewId", "9");
             Click("button7");
-            Sends("10=19200", "11=2", "12=2", "13=9");
+            Sends("10=38400", "11=2", "12=2", "13=9");
             Assert.True(Ui.Pump(() => boxes.Saw("Request Ok"), 15000));
             Assert.Equal("9", Get<TextBox>("TbCurr485iD").Text);
             // Past the 0xff cycles: the reads now reach the gauge only at the new address.
             psys.TryCnt = 35;
-            Reads("comboxBatu=19200", "comboBoxParity=Even", "comboBoxStopBits=2", "labelProductNum=MFDP1231");
+            Reads("comboxBatu=38400", "comboBoxParity=Even", "comboBoxStopBits=2", "labelProductNum=MFDP1231");
             Assert.Equal(35, psys.TryCnt);
             Assert.Equal("9", Get<TextBox>("TbCurr485iD").Text);
         }
@@ -194,7 +194,10 @@ namespace DP.Tests
             Set("tbBuzzOffdly1", "4");
             Pick("CbBuzzWorkStyle3", 2);
             Set("tbBuzzSp1_3", "-1.5");
+            Set("TbRly1Set2", "7.5");
             Click("button8");
+            // Relay 1's second setpoint is built from its own box (the 36-byte frame sends only the buzzer groups).
+            Assert.True(Ui.Pump(() => (psys.TxdBuf[39] << 8 | psys.TxdBuf[40]) == 75));
             Sends("27=2", "26=3", "28=105", "29=205", "30=3", "31=4", "51=1", "50=1", "52=400", "53=600", "75=1", "74=2", "76=65521", "77=200");
             Reads("cbBuzzStyle1=auto", "CbBuzzWorkStyle1=in", "tbBuzzSp1_1=10.5", "tbBuzzSp2_1=20.5", "tbBuzzOndly1=3", "tbBuzzOffdly1=4",
                 "CbBuzzWorkStyle3=low", "tbBuzzSp1_3=-1.5");
