@@ -10,8 +10,7 @@ namespace DP.Tests
         [Fact]
         public void StartListsThePortsAndShowsTheClock()
         {
-            var form = Ui.Open();
-            try
+            using (var form = Ui.Open())
             {
                 var ports = Ui.Get<ComboBox>(form, "comboBoxCom");
                 var serial = Ui.Get<object>(form, "serialPort1").GetType();
@@ -25,10 +24,6 @@ namespace DP.Tests
                 Assert.Equal(Color.Black, Ui.Get<PictureBox>(form, "pictureBox2").BackColor);
                 var clock = Ui.Get<ToolStripStatusLabel>(form, "toolStripStatusLabelTime");
                 Assert.True(Ui.Pump(() => clock.Text.StartsWith("系统当前时间：")), clock.Text);
-            }
-            finally
-            {
-                form.Dispose();
             }
         }
     }

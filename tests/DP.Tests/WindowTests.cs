@@ -16,8 +16,7 @@ namespace DP.Tests
         [Fact]
         public void OnlyThePasswordShowsCalibrationAndLog()
         {
-            var form = Ui.Open();
-            try
+            using (var form = Ui.Open())
             {
                 var password = Ui.Get<TextBox>(form, "tbPassWord");
                 password.Text = "abc";
@@ -27,10 +26,6 @@ namespace DP.Tests
                 Assert.True(Ui.Get<Button>(form, "BtCalibration").Visible);
                 Assert.True(Ui.Get<Button>(form, "btlog").Visible);
             }
-            finally
-            {
-                form.Dispose();
-            }
         }
 
         [Fact]
@@ -38,24 +33,17 @@ namespace DP.Tests
         {
             using (var gauge = new Gauge())
             using (var boxes = new Boxes())
+            using (var form = Ui.Open())
             {
-                var form = Ui.Open();
-                try
-                {
-                    SerialTests.ConnectAndRead(form, gauge);
-                    Ui.Get<Button>(form, "btnOpenserialPort").PerformClick();
-                    Ui.Get<TextBox>(form, "tbPassWord").Text = ".";
-                    Ui.Get<Button>(form, "btlog").PerformClick();
-                    var window = Application.OpenForms.OfType<log>().Single(w => w.Owner == form);
-                    Assert.Equal(form.textBoxMessage.Text, Ui.Get<TextBox>(window, "textBoxLog").Text);
-                    Assert.Contains("发送全读命令", form.textBoxMessage.Text);
-                    Assert.True(psys.TotalCount > 0);
-                    Assert.Equal("发送帧数：" + psys.TotalCount, Ui.Get<Label>(window, "labelTotal").Text);
-                }
-                finally
-                {
-                    form.Dispose();
-                }
+                SerialTests.ConnectAndRead(form, gauge);
+                Ui.Get<Button>(form, "btnOpenserialPort").PerformClick();
+                Ui.Get<TextBox>(form, "tbPassWord").Text = ".";
+                Ui.Get<Button>(form, "btlog").PerformClick();
+                var window = Application.OpenForms.OfType<log>().Single(w => w.Owner == form);
+                Assert.Equal(form.textBoxMessage.Text, Ui.Get<TextBox>(window, "textBoxLog").Text);
+                Assert.Contains("发送全读命令", form.textBoxMessage.Text);
+                Assert.True(psys.TotalCount > 0);
+                Assert.Equal("发送帧数：" + psys.TotalCount, Ui.Get<Label>(window, "labelTotal").Text);
             }
         }
 
@@ -63,21 +51,14 @@ namespace DP.Tests
         public void AboutHelpAndColourWindowsOpen()
         {
             using (var boxes = new Boxes())
+            using (var form = Ui.Open())
             {
-                var form = Ui.Open();
-                try
-                {
-                    Menu(form, "关于ToolStripMenuItem");
-                    Assert.Equal("DP\n版本 1.0.0", boxes.Texts.Single());
-                    Menu(form, "toolStripMenuItem2");
-                    Assert.StartsWith("DP user guide", boxes.Texts.Last());
-                    Ui.Get<Button>(form, "button13").PerformClick();
-                    Assert.Equal("Color", Application.OpenForms.OfType<fm_Color>().Single(w => w.Owner == form).Text);
-                }
-                finally
-                {
-                    form.Dispose();
-                }
+                Menu(form, "关于ToolStripMenuItem");
+                Assert.Equal("DP\n版本 1.0.0", boxes.Texts.Single());
+                Menu(form, "toolStripMenuItem2");
+                Assert.StartsWith("DP user guide", boxes.Texts.Last());
+                Ui.Get<Button>(form, "button13").PerformClick();
+                Assert.Equal("Color", Application.OpenForms.OfType<fm_Color>().Single(w => w.Owner == form).Text);
             }
         }
 
@@ -112,24 +93,18 @@ namespace DP.Tests
         [Fact]
         public void AClickBringsTheWindowToTheFrontAndKeepsItOnTop()
         {
-            var form = Ui.Open();
-            try
+            using (var form = Ui.Open())
             {
                 Assert.False(form.TopMost);
                 Ui.Call(form, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
                 Assert.True(form.TopMost);
-            }
-            finally
-            {
-                form.Dispose();
             }
         }
 
         [Fact]
         public void HoveringTheWiringLabelShowsThePicture()
         {
-            var form = Ui.Open();
-            try
+            using (var form = Ui.Open())
             {
                 var label = Ui.Get<Label>(form, "label35");
                 var picture = Ui.Get<PictureBox>(form, "pictureBox3");
@@ -138,10 +113,6 @@ namespace DP.Tests
                 Assert.True(picture.Visible);
                 Ui.Call(label, "OnMouseLeave", EventArgs.Empty);
                 Assert.False(picture.Visible);
-            }
-            finally
-            {
-                form.Dispose();
             }
         }
     }
