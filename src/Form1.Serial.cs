@@ -16,8 +16,7 @@ namespace DP
         /// </summary>
         private void timerSerial_Tick(object sender, EventArgs e)
         {
-           Int32 ds, fx, index;
-           UInt16 MBUS;
+           Int32 roll, index;
            // The new-address box follows the write-enable check box on every tick, even while the
            // port is closed, so it stays in step with the check box without its own event handler.
            if (CcbEnToWrite.Checked == false)
@@ -36,15 +35,6 @@ namespace DP
                 return;
             }
 
-            // A blank or non-numeric interval falls back to 10 instead of raising an error.
-            try
-            {
-                ds = Convert.ToInt32(TbTimect.Text) / 10;
-             }
-            catch 
-            {
-                ds = 10;
-            }
             // Any exception in the steps below, such as a non-numeric or out-of-range value in an
             // address or setting box reaching Convert.ToByte, lands in the catch at the end. That
             // catch stops the timer, so polling stays off until the port is reopened.
@@ -205,8 +195,8 @@ namespace DP
                                             // confirmed, step 5 stores the value sent here in
                                             // psys.Modbus120.
                                             psys.TxdBuf[3] = 0x78;
-                                            psys.TxdBuf[4] = Convert.ToByte((psys.Caldata >> 8));
-                                            psys.TxdBuf[5] = Convert.ToByte((psys.Caldata & 0xff));
+                                            psys.TxdBuf[4] = Convert.ToByte(psys.Caldata >> 8);
+                                            psys.TxdBuf[5] = Convert.ToByte(psys.Caldata & 0xff);
                                             psys.uartRxdLength = 7;
                                             psys.TxdLength = 8;
                                             CrcCheck(psys.TxdLength - 2);
@@ -221,9 +211,9 @@ namespace DP
                                             // Clear-zero, factory reset and clear-settings differ
                                             // only in the fixed value written to register 0x0f or
                                             // 0x0e. That value picks the action on the gauge.
-                                            psys.TxdBuf[3] = (0xf);
-                                            psys.TxdBuf[4] = Convert.ToByte(0x04);
-                                            psys.TxdBuf[5] = Convert.ToByte(0xd2);
+                                            psys.TxdBuf[3] = 0xf;
+                                            psys.TxdBuf[4] = 0x04;
+                                            psys.TxdBuf[5] = 0xd2;
                                             psys.uartRxdLength = 7;
                                             psys.TxdLength = 8;
                                             CrcCheck(psys.TxdLength - 2);
@@ -235,9 +225,9 @@ namespace DP
                                             psys.TxdBuf[0] = Convert.ToByte(TbCurr485iD.Text);
                                             psys.TxdBuf[1] = 0x06;
                                             psys.TxdBuf[2] = 0x00;
-                                            psys.TxdBuf[3] = (0xf);
-                                            psys.TxdBuf[4] = Convert.ToByte(0x55);
-                                            psys.TxdBuf[5] = Convert.ToByte(0x55);
+                                            psys.TxdBuf[3] = 0xf;
+                                            psys.TxdBuf[4] = 0x55;
+                                            psys.TxdBuf[5] = 0x55;
                                             psys.uartRxdLength = 7;
                                             psys.TxdLength = 8;
                                             CrcCheck(psys.TxdLength - 2);
@@ -249,9 +239,9 @@ namespace DP
                                             psys.TxdBuf[0] = Convert.ToByte(TbCurr485iD.Text);
                                             psys.TxdBuf[1] = 0x06;
                                             psys.TxdBuf[2] = 0x00;
-                                            psys.TxdBuf[3] = (0xe);
-                                            psys.TxdBuf[4] = Convert.ToByte(0x4d);
-                                            psys.TxdBuf[5] = Convert.ToByte(0x6a);
+                                            psys.TxdBuf[3] = 0xe;
+                                            psys.TxdBuf[4] = 0x4d;
+                                            psys.TxdBuf[5] = 0x6a;
                                             psys.uartRxdLength = 7;
                                             psys.TxdLength = 8;
                                             CrcCheck(psys.TxdLength - 2);
@@ -285,7 +275,7 @@ namespace DP
                                             psys.TxdBuf[0] = Convert.ToByte(TbCurr485iD.Text);
                                             psys.TxdBuf[1] = 0x06;
                                             psys.TxdBuf[2] = 0x00;
-                                            psys.TxdBuf[3] = (0x22);
+                                            psys.TxdBuf[3] = 0x22;
                                             psys.TxdBuf[4] = 0x00;
                                             psys.TxdBuf[5] = 0x00;
                                             psys.uartRxdLength = 7;
@@ -307,7 +297,7 @@ namespace DP
                                                     psys.TxdBuf[1] = 0x06;
                                                     psys.TxdBuf[2] = 0x00;
                                                     psys.TxdBuf[3] = 0x21;
-                                                    psys.TxdBuf[4] = Convert.ToByte(0x00);
+                                                    psys.TxdBuf[4] = 0x00;
                                                     psys.TxdBuf[5] = Convert.ToByte(psys.displaySwitch);
                                                     psys.uartRxdLength = 7;
                                                     psys.TxdLength = 8;
@@ -322,21 +312,21 @@ namespace DP
                                                         // Roll mode is 0 unless the second radio button is
                                                         // checked. It stays 0 when neither button is
                                                         // checked.
-                                                        fx = 0;
+                                                        roll = 0;
                                                         if (rbRoll1.Checked == true)
                                                         {
-                                                            fx = 0;
+                                                            roll = 0;
                                                         }
                                                         else if (rbRoll2.Checked == true)
                                                         {
-                                                            fx = 1;
+                                                            roll = 1;
                                                         }
                                                         psys.TxdBuf[0] = Convert.ToByte(TbCurr485iD.Text);
                                                         psys.TxdBuf[1] = 0x06;
                                                         psys.TxdBuf[2] = 0x00;
                                                         psys.TxdBuf[3] = 0x23;
-                                                        psys.TxdBuf[4] = Convert.ToByte(0x00);
-                                                        psys.TxdBuf[5] = Convert.ToByte(fx);
+                                                        psys.TxdBuf[4] = 0x00;
+                                                        psys.TxdBuf[5] = Convert.ToByte(roll);
                                                         psys.uartRxdLength = 7;
                                                         psys.TxdLength = 8;
                                                         CrcCheck(psys.TxdLength - 2);
@@ -405,8 +395,8 @@ namespace DP
                                                     psys.TxdBuf[1] = 0x06;
                                                     psys.TxdBuf[2] = 0x00;
                                                     psys.TxdBuf[3] = 0x09;
-                                                    psys.TxdBuf[4] = Convert.ToByte((psys.dpAutoRange >> 8));
-                                                    psys.TxdBuf[5] = Convert.ToByte((psys.dpAutoRange & 0xff));
+                                                    psys.TxdBuf[4] = Convert.ToByte(psys.dpAutoRange >> 8);
+                                                    psys.TxdBuf[5] = Convert.ToByte(psys.dpAutoRange & 0xff);
                                                     ShowInfo(textBoxMessage, "修改自动清零", false);
                                                 }
                                                 break;
@@ -442,8 +432,8 @@ namespace DP
                                                     psys.TxdBuf[1] = 0x06;
                                                     psys.TxdBuf[2] = 0x00;
                                                     psys.TxdBuf[3] = 0x05;
-                                                    psys.TxdBuf[4] = Convert.ToByte(((Convert.ToInt32(cbUnit1.SelectedIndex) >> 8)));
-                                                    psys.TxdBuf[5] = Convert.ToByte((Convert.ToInt32(cbUnit1.SelectedIndex) & (0xff)));
+                                                    psys.TxdBuf[4] = Convert.ToByte(cbUnit1.SelectedIndex >> 8);
+                                                    psys.TxdBuf[5] = Convert.ToByte(cbUnit1.SelectedIndex & 0xff);
                                                     psys.uartRxdLength = 7;
                                                     psys.TxdLength = 8;
                                                     CrcCheck(psys.TxdLength - 2);
@@ -455,8 +445,8 @@ namespace DP
                                                     psys.TxdBuf[1] = 0x06;
                                                     psys.TxdBuf[2] = 0x00;
                                                     psys.TxdBuf[3] = 0x06;
-                                                    psys.TxdBuf[4] = Convert.ToByte(((Convert.ToInt32(cbUnit2.SelectedIndex) >> 8)));
-                                                    psys.TxdBuf[5] = Convert.ToByte((Convert.ToInt32(cbUnit2.SelectedIndex) & (0xff)));
+                                                    psys.TxdBuf[4] = Convert.ToByte(cbUnit2.SelectedIndex >> 8);
+                                                    psys.TxdBuf[5] = Convert.ToByte(cbUnit2.SelectedIndex & 0xff);
                                                     psys.uartRxdLength = 7;
                                                     psys.TxdLength = 8;
                                                     CrcCheck(psys.TxdLength - 2);
@@ -468,8 +458,8 @@ namespace DP
                                                     psys.TxdBuf[1] = 0x06;
                                                     psys.TxdBuf[2] = 0x00;
                                                     psys.TxdBuf[3] = 0x07;
-                                                    psys.TxdBuf[4] = Convert.ToByte(((Convert.ToInt32(cbUnit3.SelectedIndex) >> 8)));
-                                                    psys.TxdBuf[5] = Convert.ToByte((Convert.ToInt32(cbUnit3.SelectedIndex) & (0xff)));
+                                                    psys.TxdBuf[4] = Convert.ToByte(cbUnit3.SelectedIndex >> 8);
+                                                    psys.TxdBuf[5] = Convert.ToByte(cbUnit3.SelectedIndex & 0xff);
                                                     psys.uartRxdLength = 7;
                                                     psys.TxdLength = 8;
                                                     CrcCheck(psys.TxdLength - 2);
@@ -575,8 +565,8 @@ namespace DP
                                                     psys.TxdBuf[1] = 0x06;
                                                     psys.TxdBuf[2] = 0x00;
                                                     psys.TxdBuf[3] = 0x20;
-                                                    psys.TxdBuf[4] = Convert.ToByte(0);
-                                                    psys.TxdBuf[5] = Convert.ToByte((Convert.ToInt16(index)));
+                                                    psys.TxdBuf[4] = 0;
+                                                    psys.TxdBuf[5] = Convert.ToByte(index);
                                                     psys.uartRxdLength = 7;
                                                     psys.TxdLength = 8;
                                                     CrcCheck(psys.TxdLength - 2);
@@ -606,8 +596,8 @@ namespace DP
                                                     psys.TxdBuf[1] = 0x06;
                                                     psys.TxdBuf[2] = 0x00;
                                                     psys.TxdBuf[3] = 0x38;
-                                                    psys.TxdBuf[4] = Convert.ToByte(0);
-                                                    psys.TxdBuf[5] = Convert.ToByte((Convert.ToInt16(index)));
+                                                    psys.TxdBuf[4] = 0;
+                                                    psys.TxdBuf[5] = Convert.ToByte(index);
                                                     psys.uartRxdLength = 7;
                                                     psys.TxdLength = 8;
                                                     CrcCheck(psys.TxdLength - 2);
@@ -636,8 +626,8 @@ namespace DP
                                                     psys.TxdBuf[1] = 0x06;
                                                     psys.TxdBuf[2] = 0x00;
                                                     psys.TxdBuf[3] = 0x50;
-                                                    psys.TxdBuf[4] = Convert.ToByte(0);
-                                                    psys.TxdBuf[5] = Convert.ToByte((Convert.ToInt16(index)));
+                                                    psys.TxdBuf[4] = 0;
+                                                    psys.TxdBuf[5] = Convert.ToByte(index);
                                                     psys.uartRxdLength = 7;
                                                     psys.TxdLength = 8;
                                                     CrcCheck(psys.TxdLength - 2);
@@ -791,8 +781,7 @@ namespace DP
                                     psys.trsindex = 255;
                                     // The value comes from the request buffer, not the reply, so
                                     // the stored value is the one just written to register 120.
-                                    MBUS = Convert.ToUInt16((Convert.ToUInt16(psys.TxdBuf[4] << 8)) | (Convert.ToUInt16(psys.TxdBuf[5])));                                    
-                                    psys.Modbus120 = MBUS;
+                                    psys.Modbus120 = psys.TxdBuf[4] << 8 | psys.TxdBuf[5];
                                     psys.trsindex = 0;
                                     RbAutoRead.Checked = true;
                                     MessageBox.Show("Request Ok", "OK");
@@ -985,12 +974,12 @@ namespace DP
                 }
 
             }
-            catch (Exception ms)
+            catch (Exception msg)
             {
                 // Stopping the timer means that one bad field does not raise the same error box on
                 // every tick.
                 timerSerial.Enabled = false;
-                MessageBox.Show("Data format error, pay attention to the format\n" + ms.Message, "error" + psys.TimeStep);
+                MessageBox.Show("Data format error, pay attention to the format\n" + msg.Message, "error" + psys.TimeStep);
             }
         }
         /// <summary>
@@ -1046,7 +1035,7 @@ namespace DP
                     serialPort1.ReadExisting();
                     serialPort1.DiscardInBuffer();
                     serialPort1.DiscardOutBuffer();
-                    ShowInfo(textBoxMessage, (string)com + "Success！", true);
+                    ShowInfo(textBoxMessage, com + "Success！", true);
 
                     toolStripStatusLabel1.Text = "端口号：" + serialPort1.PortName + " |";
                     toolStripStatusLabel2.Text = "波特率：" + serialPort1.BaudRate + " |";
