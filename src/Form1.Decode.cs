@@ -57,39 +57,37 @@ namespace DP
         /// </summary>
         private void CrcCheck(int length)
         {
-            ushort cnt;
+            ushort crc;
             int i = 0;
-            ushort qq = 0;
             int j = 0;
 
             // Reflected CRC-16 with polynomial 0xA001 and start value 0xFFFF, processed bit by bit
             // from the least significant bit. Any change here must also be made in RXDCrcCheck, or
             // frames sent and frames received will stop agreeing.
-            cnt = 0XFFFF;
+            crc = 0XFFFF;
             for (i = 0; i < length; ++i)
             {
-                qq = System.Convert.ToUInt16(psys.TxdBuf[i] & 0xff);
-                cnt ^= qq;
+                crc ^= psys.TxdBuf[i];
                 for (j = 0; j < 8; j++)
                 {
-                    if (((cnt) & 1) == 1)
+                    if ((crc & 1) == 1)
                     {
-                        cnt = (ushort)((cnt >> 1) ^ 0xa001);
+                        crc = (ushort)((crc >> 1) ^ 0xa001);
                     }
                     else
                     {
-                        cnt = (ushort)(cnt >> 1);
+                        crc = (ushort)(crc >> 1);
                     }
                 }
             }
             // Swaps the two bytes of the CRC so that writing the high byte first puts the CRC's
             // low byte on the wire first. For example, a CRC of 0x1234 becomes 0x3412, and the
             // bytes sent are 0x34 then 0x12.
-            i = (cnt >> 8) + ((cnt) << 8);
+            i = (crc >> 8) + (crc << 8);
             i = i & 0xffff;
-            cnt = System.Convert.ToUInt16(i);
-            psys.TxdBuf[length] = System.Convert.ToByte((cnt >> 8) & 0xff);
-            psys.TxdBuf[length + 1] = System.Convert.ToByte((cnt) & 0xff);
+            crc = System.Convert.ToUInt16(i);
+            psys.TxdBuf[length] = System.Convert.ToByte((crc >> 8) & 0xff);
+            psys.TxdBuf[length + 1] = System.Convert.ToByte(crc & 0xff);
         }
 
         /// <summary>
@@ -99,37 +97,35 @@ namespace DP
         /// </summary>
         private int RXDCrcCheck(uint length)
         {
-            ushort cnt;
+            ushort crc;
             int i = 0;
-            ushort qq = 0;
             int j = 0;
-            int xdata = 0;
+            int received = 0;
 
-            cnt = 0XFFFF;
+            crc = 0XFFFF;
             for (i = 0; i < length; ++i)
             {
-                qq = System.Convert.ToUInt16(psys.rxdBuf[i] & 0xff);
-                cnt ^= qq;
+                crc ^= psys.rxdBuf[i];
                 for (j = 0; j < 8; j++)
                 {
-                    if (((cnt) & 1) == 1)
+                    if ((crc & 1) == 1)
                     {
-                        cnt = (ushort)((cnt >> 1) ^ 0xa001);
+                        crc = (ushort)((crc >> 1) ^ 0xa001);
                     }
                     else
                     {
-                        cnt = (ushort)(cnt >> 1);
+                        crc = (ushort)(crc >> 1);
                     }
                 }
             }
             // Uses the same byte swap as CrcCheck, so the received bytes, read high byte first,
             // can be compared directly with i.
-            i = (cnt >> 8) + ((cnt) << 8);
+            i = (crc >> 8) + (crc << 8);
             i = i & 0xffff;
-            cnt = System.Convert.ToUInt16(i);
-            xdata = psys.rxdBuf[length] << 8;
-            xdata = xdata | psys.rxdBuf[length + 1];
-            if (xdata == i)//checkout
+            crc = System.Convert.ToUInt16(i);
+            received = psys.rxdBuf[length] << 8;
+            received = received | psys.rxdBuf[length + 1];
+            if (received == i)//checkout
             {
 
                 return 1;
@@ -192,9 +188,8 @@ namespace DP
         /// </summary>
         private void Jiema()
         {
-            int i, d1;
+            int i, value;
             string sproductNum;
-            int reCrc;
             int p1, p2, p3, p4;
             float disDp;
 
@@ -202,8 +197,7 @@ namespace DP
             // 245 covers the bytes before the CRC: a 3-byte header plus 121 registers × 2 bytes,
             // which gives 3 + 242 = 245. The call checks that many bytes against the CRC at
             // 245/246. A reply that fails the check leaves every control unchanged.
-            reCrc = RXDCrcCheck(245);
-            if (reCrc == 0)
+            if (RXDCrcCheck(245) == 0)
             {
                 return;
             }
@@ -211,11 +205,11 @@ namespace DP
             // Unpacks 122 big-endian 16-bit registers. The data starts at offset 3, after the
             // header. Register i comes from bytes 3+2i (high) and 4+2i (low), so register 0 uses
             // bytes 3 and 4.
-            for (i = 0; i < 122; i++)
+            for (i = 0; i < psys.jiemaBuf.Length; i++)
             {
-                d1 = psys.rxdBuf[3 + 2 * i] << 8;
-                d1 += psys.rxdBuf[3 + 2 * i + 1];
-                psys.jiemaBuf[i] = d1;
+                value = psys.rxdBuf[3 + 2 * i] << 8;
+                value += psys.rxdBuf[3 + 2 * i + 1];
+                psys.jiemaBuf[i] = value;
             }
 
             #region  显示开关序号处理
@@ -287,24 +281,24 @@ namespace DP
             // point, output and alarm below. For example, 0x1234 gives p1=1, p2=2, p3=3, p4=4. In
             // the shown model text a nibble value of 4 is printed as 8 for the first three
             // positions, but p1 to p3 keep the raw value.
-            d1 = psys.jiemaBuf[0] >> 12;
-            p1 = d1;
-            if (d1 == 4) d1 = 8;
-            sproductNum = System.Convert.ToString(d1);
+            value = psys.jiemaBuf[0] >> 12;
+            p1 = value;
+            if (value == 4) value = 8;
+            sproductNum = System.Convert.ToString(value);
 
-            d1 = psys.jiemaBuf[0] >> 8 & 0x0f;
-            p2 = d1;
-            if (d1 == 4) d1 = 8;
-            sproductNum += System.Convert.ToString(d1);
+            value = psys.jiemaBuf[0] >> 8 & 0x0f;
+            p2 = value;
+            if (value == 4) value = 8;
+            sproductNum += System.Convert.ToString(value);
 
-            d1 = psys.jiemaBuf[0] >> 4 & 0x0f;
-            p3 = d1;
-            if (d1 == 4) d1 = 8;
-            sproductNum += System.Convert.ToString(d1);
+            value = psys.jiemaBuf[0] >> 4 & 0x0f;
+            p3 = value;
+            if (value == 4) value = 8;
+            sproductNum += System.Convert.ToString(value);
 
-            d1 = psys.jiemaBuf[0] & 0x0f;
-            p4 = d1;
-            sproductNum += System.Convert.ToString(d1);
+            value = psys.jiemaBuf[0] & 0x0f;
+            p4 = value;
+            sproductNum += System.Convert.ToString(value);
             labelProductNum.Text = "MFDP" + sproductNum;
             #endregion
 
@@ -632,8 +626,8 @@ namespace DP
                         {
                             // The register values are used as indexes without a range check. A
                             // value outside the combo's items throws.
-                            cbBuzzStyle1.SelectedIndex = System.Convert.ToInt32(psys.jiemaBuf[27]);
-                            cbBuzzStyle2.SelectedIndex = System.Convert.ToInt32(psys.jiemaBuf[51]);
+                            cbBuzzStyle1.SelectedIndex = psys.jiemaBuf[27];
+                            cbBuzzStyle2.SelectedIndex = psys.jiemaBuf[51];
                             cbBuzzStyle1.Enabled = true;
                             cbBuzzStyle2.Enabled = true;
                         }
@@ -646,7 +640,7 @@ namespace DP
                         }
                         else
                         {
-                            cbBuzzStyle3.SelectedIndex = System.Convert.ToInt32(psys.jiemaBuf[75]);
+                            cbBuzzStyle3.SelectedIndex = psys.jiemaBuf[75];
                             cbBuzzStyle3.Enabled = true;
                         }
 
@@ -780,7 +774,7 @@ namespace DP
             TbRly1DlyOff.Text = System.Convert.ToString(psys.jiemaBuf[25]);
             // The work-style registers are used directly as combo indexes. An out-of-range value
             // throws, and the rest of the decode is then skipped.
-            CbBuzzWorkStyle1.SelectedIndex = System.Convert.ToInt32(psys.jiemaBuf[26]);
+            CbBuzzWorkStyle1.SelectedIndex = psys.jiemaBuf[26];
             tbBuzzSp1_1.Text = Int32ToString(psys.jiemaBuf[28]);
             tbBuzzSp2_1.Text = Int32ToString(psys.jiemaBuf[29]);
             tbBuzzOndly1.Text = System.Convert.ToString(psys.jiemaBuf[30]);
@@ -794,7 +788,7 @@ namespace DP
             TbRly2Set2.Text = Int32ToString(psys.jiemaBuf[47]);
             TbRly2DlyOn.Text = System.Convert.ToString(psys.jiemaBuf[48]);
             TbRly2DlyOff.Text = System.Convert.ToString(psys.jiemaBuf[49]);
-            CbBuzzWorkStyle2.SelectedIndex = System.Convert.ToInt32(psys.jiemaBuf[50]);
+            CbBuzzWorkStyle2.SelectedIndex = psys.jiemaBuf[50];
             tbBuzzSp1_2.Text = Int32ToString(psys.jiemaBuf[52]);
             tbBuzzSp2_2.Text = Int32ToString(psys.jiemaBuf[53]);
             tbBuzzOndly2.Text = System.Convert.ToString(psys.jiemaBuf[54]);
@@ -810,7 +804,7 @@ namespace DP
             TbRly3Set2.Text = Int32ToString(psys.jiemaBuf[71]);
             TbRly3DlyOn.Text = System.Convert.ToString(psys.jiemaBuf[72]);
             TbRly3DlyOff.Text = System.Convert.ToString(psys.jiemaBuf[73]);
-            CbBuzzWorkStyle3.SelectedIndex = System.Convert.ToInt32(psys.jiemaBuf[74]);
+            CbBuzzWorkStyle3.SelectedIndex = psys.jiemaBuf[74];
             tbBuzzSp1_3.Text = Int32ToString(psys.jiemaBuf[76]);
             tbBuzzSp2_3.Text = Int32ToString(psys.jiemaBuf[77]);
             tbBuzzOndly3.Text = System.Convert.ToString(psys.jiemaBuf[78]);
@@ -936,8 +930,8 @@ namespace DP
 
             // Parity is sent as the combo index, which matches the 0/1/2 mapping used when
             // decoding register 11.
-            psys.TxdBuf[6] = System.Convert.ToByte((System.Convert.ToInt16(comboBoxParity.SelectedIndex)) >> 8);
-            psys.TxdBuf[7] = System.Convert.ToByte(System.Convert.ToInt16(comboBoxParity.SelectedIndex));
+            psys.TxdBuf[6] = System.Convert.ToByte(comboBoxParity.SelectedIndex >> 8);
+            psys.TxdBuf[7] = System.Convert.ToByte(comboBoxParity.SelectedIndex);
             psys.TxdBuf[8] = System.Convert.ToByte((System.Convert.ToInt16(comboBoxStopBits.Text)) >> 8);
             psys.TxdBuf[9] = System.Convert.ToByte((System.Convert.ToInt16(comboBoxStopBits.Text)) & 0xff);
             psys.TxdBuf[10] = System.Convert.ToByte(tbNewId.Text);
