@@ -9,39 +9,39 @@ namespace DP
     public partial class Form1
     {
         // ==============function==============
-        private UInt16 stringToint16(String txt, int  cmd)
+        private UInt16 stringToint16(String txt, int mode)
         {
-            Double t1;
-            UInt16 ret1 = 0;
+            Double value;
+            UInt16 result = 0;
            
-            switch (cmd)
+            switch (mode)
             {
                 // Mode 1 keeps one decimal and scales by 10, so "23.4" becomes 234 and "-12.3"
                 // becomes -123, which the 0xffff mask stores as 65413 (two's complement).
                 case 1:
-                    t1 = Convert.ToDouble(txt);
+                    value = Convert.ToDouble(txt);
                     // Math.Round rounds a midpoint to the even digit here, so 2.25 becomes 2.2,
                     // not 2.3.
-                    t1 = Math.Round(t1, 1);
-                    t1 *= 10;
-                    ret1 = Convert.ToUInt16(Convert.ToInt32(t1) & 0xffff);
+                    value = Math.Round(value, 1);
+                    value *= 10;
+                    result = Convert.ToUInt16(Convert.ToInt32(value) & 0xffff);
                     break;
                 // Mode 0 rounds to a whole number with no scaling, so "15.6" becomes 16.
                 case 0:
-                    t1 = Convert.ToDouble(txt);
-                    t1 = Math.Round(t1, 0);
-                    ret1 = Convert.ToUInt16(Convert.ToInt32(t1) & 0xffff);
+                    value = Convert.ToDouble(txt);
+                    value = Math.Round(value, 0);
+                    result = Convert.ToUInt16(Convert.ToInt32(value) & 0xffff);
                     break;
                 // Mode 2 rounds to a whole number first and only then scales by 10, so "12.6"
                 // becomes 130 and the tenths are always 0.
                 case 2:
-                    t1 = Convert.ToDouble(txt);
-                    t1 = Math.Round(t1, 0);
-                    t1 *= 10;
-                    ret1 = Convert.ToUInt16(Convert.ToInt32(t1) & 0xffff);
+                    value = Convert.ToDouble(txt);
+                    value = Math.Round(value, 0);
+                    value *= 10;
+                    result = Convert.ToUInt16(Convert.ToInt32(value) & 0xffff);
                     break;
             }
-            return (ret1);
+            return result;
         }
         /// <param name="h">high</param>
         /// <param name="l">low</param>
@@ -126,9 +126,9 @@ namespace DP
             psys.TxdBuf[1] = 0x55;
             psys.TxdBuf[2] = 0xaa;
             psys.TxdBuf[3] = Convert.ToByte(length & 0xff);
-            psys.TxdBuf[4] = Convert.ToByte(Convert.ToInt16(CbInputSt1.SelectedIndex));
-            psys.TxdBuf[5] = Convert.ToByte(Convert.ToInt16(CbInputSt2.SelectedIndex));
-            psys.TxdBuf[6] = Convert.ToByte(Convert.ToInt16(CbInputSt3.SelectedIndex));
+            psys.TxdBuf[4] = Convert.ToByte(CbInputSt1.SelectedIndex);
+            psys.TxdBuf[5] = Convert.ToByte(CbInputSt2.SelectedIndex);
+            psys.TxdBuf[6] = Convert.ToByte(CbInputSt3.SelectedIndex);
 
             // Each limit is written as a min/max pair in the order T, RH, DP. The input ranges end
             // at byte 18 and the output ranges end at byte 30.
@@ -154,18 +154,18 @@ namespace DP
         /// </summary>
         private void CalOutput()
         {
-            Int16 temp;
+            Int16 step;
             psys.TxdBuf[0] = Convert.ToByte(TbCurr485iD.Text);
             psys.TxdBuf[1] = 0x06;
             psys.TxdBuf[2] = 0x00;
 
             UInt16 value1;
-            // The step is applied as a signed offset. For example, a stored value of "1000" with
+            // The step is applied as a signed offset. For example, a stored value1 of "1000" with
             // step 5 becomes 1005 for "+" and 995 for any other sign text.
             if (psys.ADD_SUB == "+")
-                temp = psys.OutputStep;
+                step = psys.OutputStep;
             else
-                temp = (Convert.ToInt16(-psys.OutputStep));
+                step = Convert.ToInt16(-psys.OutputStep);
             value1 = 0;
             
             // Steps come in groups of three (L, M, H): A1 0x62-0x64, V1 0x65-0x67, A2 0x6a-0x6c,
@@ -177,115 +177,115 @@ namespace DP
                     // The stored string must parse to 0..65535, and the sum must stay in that
                     // range as well. A result below 0 or above 65535 makes Convert.ToUInt16 throw
                     // before the frame is finished.
-                    value1 = Convert.ToUInt16(Convert.ToUInt16(psys.A1L) + temp);
+                    value1 = Convert.ToUInt16(Convert.ToUInt16(psys.A1L) + step);
                     psys.TxdBuf[4] = Convert.ToByte(value1 >> 8);
                     psys.TxdBuf[5] = Convert.ToByte(value1 & 0xff);
                     break;
                case 1:
                     psys.TxdBuf[3] = 0x63;
-                    value1 = Convert.ToUInt16(Convert.ToUInt16(psys.A1M) + temp);
+                    value1 = Convert.ToUInt16(Convert.ToUInt16(psys.A1M) + step);
                     psys.TxdBuf[4] = Convert.ToByte(value1 >> 8);
                     psys.TxdBuf[5] = Convert.ToByte(value1 & 0xff);
                     break;
                 case 2:
                     psys.TxdBuf[3] = 0x64;
-                    value1 = Convert.ToUInt16(Convert.ToUInt16(psys.A1H) + temp);
+                    value1 = Convert.ToUInt16(Convert.ToUInt16(psys.A1H) + step);
                     psys.TxdBuf[4] = Convert.ToByte(value1 >> 8);
                     psys.TxdBuf[5] = Convert.ToByte(value1 & 0xff);
                     break;
                 case 3:
                     psys.TxdBuf[3] = 0x65;
-                    value1 = Convert.ToUInt16(Convert.ToUInt16(psys.V1L) + temp);
+                    value1 = Convert.ToUInt16(Convert.ToUInt16(psys.V1L) + step);
                     psys.TxdBuf[4] = Convert.ToByte(value1 >> 8);
                     psys.TxdBuf[5] = Convert.ToByte(value1 & 0xff);
                     break;
                 case 4:
                     psys.TxdBuf[3] = 0x66;
-                    value1 = Convert.ToUInt16(Convert.ToUInt16(psys.V1M) + temp);
+                    value1 = Convert.ToUInt16(Convert.ToUInt16(psys.V1M) + step);
                     psys.TxdBuf[4] = Convert.ToByte(value1 >> 8);
                     psys.TxdBuf[5] = Convert.ToByte(value1 & 0xff);
                     break;
                 case 5:
                     psys.TxdBuf[3] = 0x67;
-                    value1 = Convert.ToUInt16(Convert.ToUInt16(psys.V1H) + temp);
+                    value1 = Convert.ToUInt16(Convert.ToUInt16(psys.V1H) + step);
                     psys.TxdBuf[4] = Convert.ToByte(value1 >> 8);
                     psys.TxdBuf[5] = Convert.ToByte(value1 & 0xff);
                     break;
                 case 6:      
                     psys.TxdBuf[3] = 0x6a;
                     
-                    value1 = Convert.ToUInt16(Convert.ToUInt16(psys.A2L) + temp);
+                    value1 = Convert.ToUInt16(Convert.ToUInt16(psys.A2L) + step);
                     psys.TxdBuf[4] = Convert.ToByte(value1 >> 8);
                     psys.TxdBuf[5] = Convert.ToByte(value1 & 0xff);
                     break;
                 case 7:
                     psys.TxdBuf[3] = 0x6b;
-                    value1 = Convert.ToUInt16(Convert.ToUInt16(psys.A2M) + temp);
+                    value1 = Convert.ToUInt16(Convert.ToUInt16(psys.A2M) + step);
                     psys.TxdBuf[4] = Convert.ToByte(value1 >> 8);
                     psys.TxdBuf[5] = Convert.ToByte(value1 & 0xff);
                     break;
                 case 8:
                     psys.TxdBuf[3] = 0x6c;
                    
-                    value1 = Convert.ToUInt16(Convert.ToUInt16(psys.A2H) + temp);
+                    value1 = Convert.ToUInt16(Convert.ToUInt16(psys.A2H) + step);
                     psys.TxdBuf[4] = Convert.ToByte(value1 >> 8);
                     psys.TxdBuf[5] = Convert.ToByte(value1 & 0xff);
                     break;
                 case 9:
                     psys.TxdBuf[3] = 0x6d;
-                    value1 = Convert.ToUInt16(Convert.ToUInt16(psys.V2L) + temp);
+                    value1 = Convert.ToUInt16(Convert.ToUInt16(psys.V2L) + step);
                     psys.TxdBuf[4] = Convert.ToByte(value1 >> 8);
                     psys.TxdBuf[5] = Convert.ToByte(value1 & 0xff);
                     break;
                 case 10:
                     psys.TxdBuf[3] = 0x6e;
                  
-                    value1 = Convert.ToUInt16(Convert.ToUInt16(psys.V2M) + temp);
+                    value1 = Convert.ToUInt16(Convert.ToUInt16(psys.V2M) + step);
                     psys.TxdBuf[4] = Convert.ToByte(value1 >> 8);
                     psys.TxdBuf[5] = Convert.ToByte(value1 & 0xff);
                     break;
                 case 11:
                     psys.TxdBuf[3] = 0x6f;
-                    value1 = Convert.ToUInt16(Convert.ToUInt16(psys.V2H) + temp);
+                    value1 = Convert.ToUInt16(Convert.ToUInt16(psys.V2H) + step);
                     psys.TxdBuf[4] = Convert.ToByte(value1 >> 8);
                     psys.TxdBuf[5] = Convert.ToByte(value1 & 0xff);
                     break;
                 case 12:
                     psys.TxdBuf[3] = 0x72;
-                    value1 = Convert.ToUInt16(Convert.ToUInt16(psys.A3L) + temp);
+                    value1 = Convert.ToUInt16(Convert.ToUInt16(psys.A3L) + step);
                     psys.TxdBuf[4] = Convert.ToByte(value1 >> 8);
                     psys.TxdBuf[5] = Convert.ToByte(value1 & 0xff);
                     break;
                 case 13:
                     psys.TxdBuf[3] = 0x73;
-                    value1 = Convert.ToUInt16(Convert.ToUInt16(psys.A3M) + temp);
+                    value1 = Convert.ToUInt16(Convert.ToUInt16(psys.A3M) + step);
                     psys.TxdBuf[4] = Convert.ToByte(value1 >> 8);
                     psys.TxdBuf[5] = Convert.ToByte(value1 & 0xff);
                     break;
                 case 14:
                     psys.TxdBuf[3] = 0x74;
                    
-                    value1 = Convert.ToUInt16(Convert.ToUInt16(psys.A3H) + temp);
+                    value1 = Convert.ToUInt16(Convert.ToUInt16(psys.A3H) + step);
                     psys.TxdBuf[4] = Convert.ToByte(value1 >> 8);
                     psys.TxdBuf[5] = Convert.ToByte(value1 & 0xff);
                     break;
                 case 15:
                     psys.TxdBuf[3] = 0x75;
                    
-                    value1 = Convert.ToUInt16(Convert.ToUInt16(psys.V3L) + temp);
+                    value1 = Convert.ToUInt16(Convert.ToUInt16(psys.V3L) + step);
                     psys.TxdBuf[4] = Convert.ToByte(value1 >> 8);
                     psys.TxdBuf[5] = Convert.ToByte(value1 & 0xff);
                     break;
                 case 16:
                     psys.TxdBuf[3] = 0x76;
-                    value1 = Convert.ToUInt16(Convert.ToUInt16(psys.V3M) + temp);
+                    value1 = Convert.ToUInt16(Convert.ToUInt16(psys.V3M) + step);
                     psys.TxdBuf[4] = Convert.ToByte(value1 >> 8);
                     psys.TxdBuf[5] = Convert.ToByte(value1 & 0xff);
                     break;
                 case 17:
                     psys.TxdBuf[3] = 0x77;
                  
-                    value1 = Convert.ToUInt16(Convert.ToUInt16(psys.V3H) + temp);
+                    value1 = Convert.ToUInt16(Convert.ToUInt16(psys.V3H) + step);
                     psys.TxdBuf[4] = Convert.ToByte(value1 >> 8);
                     psys.TxdBuf[5] = Convert.ToByte(value1 & 0xff);
                     break;
@@ -300,7 +300,7 @@ namespace DP
             ShowInfo(textBoxMessage, "写输出标定" + Convert.ToString(psys.TxdBuf[3]) + ":" + Convert.ToString(value1),false);
             // The total length is 8: six data bytes plus two CRC bytes.
             psys.TxdLength = 8;
-            CrcCheck(6);
+            CrcCheck(psys.TxdLength - 2);
         }
         /// <summary>
         /// Builds the input calibration frames for steps 18-35. They use the same register
@@ -312,118 +312,115 @@ namespace DP
             psys.TxdBuf[1] = 0x06;
             psys.TxdBuf[2] = 0x00;
             UInt16 value1;
-            Int16 temp;
-            // temp stays 0, so the stored value is written exactly as it is, with no step offset.
-            temp = 0;
             value1 = 0;
             switch (psys.OutputCalStep)
             {
                 //输入,写值为直接写寄存器
                 case 18:
                     psys.TxdBuf[3] = 0x62;
-                    value1 = Convert.ToUInt16(Convert.ToUInt16(psys.A1L) + temp);
+                    value1 = Convert.ToUInt16(psys.A1L);
                     psys.TxdBuf[4] = Convert.ToByte(value1 >> 8);
                     psys.TxdBuf[5] = Convert.ToByte(value1 & 0xff);
                     break;
                 case 19:
                     psys.TxdBuf[3] = 0x63;
-                    value1 = Convert.ToUInt16(Convert.ToUInt16(psys.A1M) + temp);
+                    value1 = Convert.ToUInt16(psys.A1M);
                     psys.TxdBuf[4] = Convert.ToByte(value1 >> 8);
                     psys.TxdBuf[5] = Convert.ToByte(value1 & 0xff);
                     break;
                 case 20:
                     psys.TxdBuf[3] = 0x64;
-                    value1 = Convert.ToUInt16(Convert.ToUInt16(psys.A1H) + temp);
+                    value1 = Convert.ToUInt16(psys.A1H);
                     psys.TxdBuf[4] = Convert.ToByte(value1 >> 8);
                     psys.TxdBuf[5] = Convert.ToByte(value1 & 0xff);
                     break;
                 case 21:
                     psys.TxdBuf[3] = 0x65;
-                    value1 = Convert.ToUInt16(Convert.ToUInt16(psys.V1L) + temp);
+                    value1 = Convert.ToUInt16(psys.V1L);
                     psys.TxdBuf[4] = Convert.ToByte(value1 >> 8);
                     psys.TxdBuf[5] = Convert.ToByte(value1 & 0xff);
                     break;
                 case 22:
                     psys.TxdBuf[3] = 0x66;
-                    value1 = Convert.ToUInt16(Convert.ToUInt16(psys.V1M) + temp);
+                    value1 = Convert.ToUInt16(psys.V1M);
                     psys.TxdBuf[4] = Convert.ToByte(value1 >> 8);
                     psys.TxdBuf[5] = Convert.ToByte(value1 & 0xff);
                     break;
                 case 23:
                     psys.TxdBuf[3] = 0x67;
-                    value1 = Convert.ToUInt16(Convert.ToUInt16(psys.V1H) + temp);
+                    value1 = Convert.ToUInt16(psys.V1H);
                     psys.TxdBuf[4] = Convert.ToByte(value1 >> 8);
                     psys.TxdBuf[5] = Convert.ToByte(value1 & 0xff);
                     break;
                 case 24:
                     psys.TxdBuf[3] = 0x6a;
-                    value1 = Convert.ToUInt16(Convert.ToUInt16(psys.A2L) + temp);
+                    value1 = Convert.ToUInt16(psys.A2L);
                     psys.TxdBuf[4] = Convert.ToByte(value1 >> 8);
                     psys.TxdBuf[5] = Convert.ToByte(value1 & 0xff);
                     break;
                 case 25:
                     psys.TxdBuf[3] = 0x6b;
-                    value1 = Convert.ToUInt16(Convert.ToUInt16(psys.A2M) + temp);
+                    value1 = Convert.ToUInt16(psys.A2M);
                     psys.TxdBuf[4] = Convert.ToByte(value1 >> 8);
                     psys.TxdBuf[5] = Convert.ToByte(value1 & 0xff);
                     break;
                 case 26:
                     psys.TxdBuf[3] = 0x6c;
-                    value1 = Convert.ToUInt16(Convert.ToUInt16(psys.A2H) + temp);
+                    value1 = Convert.ToUInt16(psys.A2H);
                     psys.TxdBuf[4] = Convert.ToByte(value1 >> 8);
                     psys.TxdBuf[5] = Convert.ToByte(value1 & 0xff);
                     break;
                 case 27:
                     psys.TxdBuf[3] = 0x6d;
-                    value1 = Convert.ToUInt16(Convert.ToUInt16(psys.V2L) + temp);
+                    value1 = Convert.ToUInt16(psys.V2L);
                     psys.TxdBuf[4] = Convert.ToByte(value1 >> 8);
                     psys.TxdBuf[5] = Convert.ToByte(value1 & 0xff);
                     break;
                 case 28:
                     psys.TxdBuf[3] = 0x6e;
-                    value1 = Convert.ToUInt16(Convert.ToUInt16(psys.V2M) + temp);
+                    value1 = Convert.ToUInt16(psys.V2M);
                     psys.TxdBuf[4] = Convert.ToByte(value1 >> 8);
                     psys.TxdBuf[5] = Convert.ToByte(value1 & 0xff);
                     break;
                 case 29:
                     psys.TxdBuf[3] = 0x6f;
-                    value1 = Convert.ToUInt16(Convert.ToUInt16(psys.V2H) + temp);
+                    value1 = Convert.ToUInt16(psys.V2H);
                     psys.TxdBuf[4] = Convert.ToByte(value1 >> 8);
                     psys.TxdBuf[5] = Convert.ToByte(value1 & 0xff);
                     break;
                 case 30:
                     psys.TxdBuf[3] = 0x72;
-                    value1 = Convert.ToUInt16(Convert.ToUInt16(psys.A3L) + temp);
+                    value1 = Convert.ToUInt16(psys.A3L);
                     psys.TxdBuf[4] = Convert.ToByte(value1 >> 8);
                     psys.TxdBuf[5] = Convert.ToByte(value1 & 0xff);
                     break;
                 case 31:
                     psys.TxdBuf[3] = 0x73;
-                    value1 = Convert.ToUInt16(Convert.ToUInt16(psys.A3M) + temp);
+                    value1 = Convert.ToUInt16(psys.A3M);
                     psys.TxdBuf[4] = Convert.ToByte(value1 >> 8);
                     psys.TxdBuf[5] = Convert.ToByte(value1 & 0xff);
                     break;
                 case 32:
                     psys.TxdBuf[3] = 0x74;
-                    value1 = Convert.ToUInt16(Convert.ToUInt16(psys.A3H) + temp);
+                    value1 = Convert.ToUInt16(psys.A3H);
                     psys.TxdBuf[4] = Convert.ToByte(value1 >> 8);
                     psys.TxdBuf[5] = Convert.ToByte(value1 & 0xff);
                     break;
                 case 33:
                     psys.TxdBuf[3] = 0x75;
-                    value1 = Convert.ToUInt16(Convert.ToUInt16(psys.V3L) + temp);
+                    value1 = Convert.ToUInt16(psys.V3L);
                     psys.TxdBuf[4] = Convert.ToByte(value1 >> 8);
                     psys.TxdBuf[5] = Convert.ToByte(value1 & 0xff);
                     break;
                 case 34:
                     psys.TxdBuf[3] = 0x76;
-                    value1 = Convert.ToUInt16(Convert.ToUInt16(psys.V3M) + temp);
+                    value1 = Convert.ToUInt16(psys.V3M);
                     psys.TxdBuf[4] = Convert.ToByte(value1 >> 8);
                     psys.TxdBuf[5] = Convert.ToByte(value1 & 0xff);
                     break;
                 case 35:
                     psys.TxdBuf[3] = 0x77;
-                    value1 = Convert.ToUInt16(Convert.ToUInt16(psys.V3H) + temp);
+                    value1 = Convert.ToUInt16(psys.V3H);
                     psys.TxdBuf[4] = Convert.ToByte(value1 >> 8);
                     psys.TxdBuf[5] = Convert.ToByte(value1 & 0xff);
                     break;
@@ -433,7 +430,7 @@ namespace DP
             psys.uartRxdLength = 7;
             ShowInfo(textBoxMessage, "写输入标定" + Convert.ToString(psys.TxdBuf[3]) + ":" + Convert.ToString(value1), false);
             psys.TxdLength = 8;
-            CrcCheck(6);
+            CrcCheck(psys.TxdLength - 2);
         }
         private void button2_Click_1(object sender, EventArgs e)
         {
@@ -447,62 +444,62 @@ namespace DP
         private void CalOutputJiema()
         {
             // The value is rebuilt big-endian, e.g. 0x03 and 0xE8 give 1000.
-            UInt16 t1 = Convert.ToUInt16(Convert.ToUInt16(psys.TxdBuf[4] << 8) | Convert.ToUInt16(psys.TxdBuf[5]));
+            UInt16 value = Convert.ToUInt16(psys.TxdBuf[4] << 8 | psys.TxdBuf[5]);
             switch (psys.OutputCalStep)
             {
                 case 0:
-                    psys.A1L = Convert.ToString((t1));
+                    psys.A1L = Convert.ToString(value);
                     break;
                 case 1:
-                    psys.A1M = Convert.ToString((t1));
+                    psys.A1M = Convert.ToString(value);
                     break;
                 case 2:
-                    psys.A1H = Convert.ToString((t1));
+                    psys.A1H = Convert.ToString(value);
                     break;
                 case 3:
-                    psys.V1L = Convert.ToString((t1));
+                    psys.V1L = Convert.ToString(value);
                     break;
                 case 4:
-                    psys.V1M = Convert.ToString((t1));
+                    psys.V1M = Convert.ToString(value);
                     break;
                 case 5:
-                    psys.V1H = Convert.ToString((t1));
+                    psys.V1H = Convert.ToString(value);
                     break;
                 case 6:
-                    psys.A2L = Convert.ToString((t1));
+                    psys.A2L = Convert.ToString(value);
                     break;
                 case 7:
-                    psys.A2M = Convert.ToString((t1));
+                    psys.A2M = Convert.ToString(value);
                     break;
                 case 8:
-                    psys.A2H = Convert.ToString((t1));
+                    psys.A2H = Convert.ToString(value);
                     break;
                 case 9:
-                    psys.V2L = Convert.ToString((t1));
+                    psys.V2L = Convert.ToString(value);
                     break;
                 case 10:
-                    psys.V2M = Convert.ToString((t1));
+                    psys.V2M = Convert.ToString(value);
                     break;
                 case 11:
-                    psys.V2H = Convert.ToString((t1));
+                    psys.V2H = Convert.ToString(value);
                     break;
                 case 12:
-                    psys.A3L = Convert.ToString((t1));
+                    psys.A3L = Convert.ToString(value);
                     break;
                 case 13:
-                    psys.A3M = Convert.ToString((t1));
+                    psys.A3M = Convert.ToString(value);
                     break;
                 case 14:
-                    psys.A3H = Convert.ToString((t1));
+                    psys.A3H = Convert.ToString(value);
                     break;
                 case 15:
-                    psys.V3L = Convert.ToString((t1));
+                    psys.V3L = Convert.ToString(value);
                     break;
                 case 16:
-                    psys.V3M = Convert.ToString((t1));
+                    psys.V3M = Convert.ToString(value);
                     break;
                 case 17:
-                    psys.V3H = Convert.ToString((t1));
+                    psys.V3H = Convert.ToString(value);
                     break;
                 default:
                     break;
@@ -514,62 +511,62 @@ namespace DP
         /// </summary>
         private void CalAds1115inputJiema()
         {
-            UInt16 t1 = Convert.ToUInt16(Convert.ToUInt16(psys.TxdBuf[4] << 8) | Convert.ToUInt16(psys.TxdBuf[5]));
+            UInt16 value = Convert.ToUInt16(psys.TxdBuf[4] << 8 | psys.TxdBuf[5]);
             switch (psys.OutputCalStep)
             {
                 case 18:
-                    psys.A1L = Convert.ToString((t1));
+                    psys.A1L = Convert.ToString(value);
                     break;
                 case 19:
-                    psys.A1M = Convert.ToString((t1));
+                    psys.A1M = Convert.ToString(value);
                     break;
                 case 20:
-                    psys.A1H = Convert.ToString((t1));
+                    psys.A1H = Convert.ToString(value);
                     break;
                 case 21:
-                    psys.V1L = Convert.ToString((t1));
+                    psys.V1L = Convert.ToString(value);
                     break;
                 case 22:
-                    psys.V1M = Convert.ToString((t1));
+                    psys.V1M = Convert.ToString(value);
                     break;
                 case 23:
-                    psys.V1H = Convert.ToString((t1));
+                    psys.V1H = Convert.ToString(value);
                     break;
                 case 24:
-                    psys.A2L = Convert.ToString((t1));
+                    psys.A2L = Convert.ToString(value);
                     break;
                 case 25:
-                    psys.A2M = Convert.ToString((t1));
+                    psys.A2M = Convert.ToString(value);
                     break;
                 case 26:
-                    psys.A2H = Convert.ToString((t1));
+                    psys.A2H = Convert.ToString(value);
                     break;
                 case 27:
-                    psys.V2L = Convert.ToString((t1));
+                    psys.V2L = Convert.ToString(value);
                     break;
                 case 28:
-                    psys.V2M = Convert.ToString((t1));
+                    psys.V2M = Convert.ToString(value);
                     break;
                 case 29:
-                    psys.V2H = Convert.ToString((t1));
+                    psys.V2H = Convert.ToString(value);
                     break;
                 case 30:
-                    psys.A3L = Convert.ToString((t1));
+                    psys.A3L = Convert.ToString(value);
                     break;
                 case 31:
-                    psys.A3M = Convert.ToString((t1));
+                    psys.A3M = Convert.ToString(value);
                     break;
                 case 32:
-                    psys.A3H = Convert.ToString((t1));
+                    psys.A3H = Convert.ToString(value);
                     break;
                 case 33:
-                    psys.V3L = Convert.ToString((t1));
+                    psys.V3L = Convert.ToString(value);
                     break;
                 case 34:
-                    psys.V3M = Convert.ToString((t1));
+                    psys.V3M = Convert.ToString(value);
                     break;
                 case 35:
-                    psys.V3H = Convert.ToString((t1));
+                    psys.V3H = Convert.ToString(value);
                     break;
                 default:
                     break;
@@ -625,7 +622,7 @@ namespace DP
         private void Form1_MouseClick(object sender, MouseEventArgs e)
         {
             // The form is brought to the front on any click and is then kept on top.
-            if ((IntPtr)Handle1 != GetForegroundWindow())
+            if (Handle1 != GetForegroundWindow())
             {
                 SetForegroundWindow(Handle1);
                 TopMost = true;
@@ -819,32 +816,32 @@ namespace DP
         /// </summary>
         private void button8_Click(object sender, EventArgs e)
         {
-            double[] text1 = new double[3];
-            double[] text2 = new double[3];
-            double[] text3 = new double[3];
+            double[] sp1 = new double[3];
+            double[] sp2 = new double[3];
+            double[] workStyle = new double[3];
 
-            text3[0] = Convert.ToInt32(CbBuzzWorkStyle1.SelectedIndex);
-            text1[0] = Convert.ToDouble(tbBuzzSp1_1.Text);
-            text2[0] = Convert.ToDouble(tbBuzzSp2_1.Text);
+            workStyle[0] = CbBuzzWorkStyle1.SelectedIndex;
+            sp1[0] = Convert.ToDouble(tbBuzzSp1_1.Text);
+            sp2[0] = Convert.ToDouble(tbBuzzSp2_1.Text);
 
-            text3[1] = Convert.ToInt32(CbBuzzWorkStyle2.SelectedIndex);
-            text1[1] = Convert.ToDouble(tbBuzzSp1_2.Text);
-            text2[1] = Convert.ToDouble(tbBuzzSp2_2.Text);
+            workStyle[1] = CbBuzzWorkStyle2.SelectedIndex;
+            sp1[1] = Convert.ToDouble(tbBuzzSp1_2.Text);
+            sp2[1] = Convert.ToDouble(tbBuzzSp2_2.Text);
 
-            text3[2] = Convert.ToInt32(CbBuzzWorkStyle3.SelectedIndex);
-            text1[2] = Convert.ToDouble(tbBuzzSp1_3.Text);
-            text2[2] = Convert.ToDouble(tbBuzzSp2_3.Text);
+            workStyle[2] = CbBuzzWorkStyle3.SelectedIndex;
+            sp1[2] = Convert.ToDouble(tbBuzzSp1_3.Text);
+            sp2[2] = Convert.ToDouble(tbBuzzSp2_3.Text);
 
-            int t1 = 0;
+            int failed = 0;
             for (int i = 0; i < 3; i++)
             {
                 // Work styles 0-2 need only SP2 above 0. Higher styles need SP1 below SP2, so
                 // 10.0/20.0 passes and 20.0/20.0 fails.
-                if (text3[i] <= 2)
+                if (workStyle[i] <= 2)
                 {
-                    if (text2[i] <= 0)
+                    if (sp2[i] <= 0)
                     {
-                        t1 = 1;
+                        failed = 1;
                         // The loop stops at the first group that fails, so one message covers all
                         // three groups.
                         break;
@@ -852,14 +849,14 @@ namespace DP
                 }
                 else
                 {
-                    if (text1[i] >= text2[i])
+                    if (sp1[i] >= sp2[i])
                     {
-                        t1 = 1;
+                        failed = 1;
                         break;
                     }
                 }
             }
-            if (t1 == 1)
+            if (failed == 1)
             {
                 MessageBox.Show("1, please enter the correct format \n 2, mode = in, or = out, SP2> SP1");
             }
