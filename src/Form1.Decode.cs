@@ -277,8 +277,8 @@ namespace DP
             #region  产品型号序号
             psys.ReadProductno = System.Convert.ToUInt16(psys.jiemaBuf[0]);
 
-            // Register 0 packs four nibbles, p1 to p4, which drive the enable rules for input, dew
-            // point, output and alarm below. For example, 0x1234 gives p1=1, p2=2, p3=3, p4=4. In
+            // Register 0 packs four nibbles, p1 to p4, which drive the enable rules for input, DP,
+            // output and alarm below. For example, 0x1234 gives p1=1, p2=2, p3=3, p4=4. In
             // the shown model text a nibble value of 4 is printed as 8 for the first three
             // positions, but p1 to p3 keep the raw value.
             value = psys.jiemaBuf[0] >> 12;
@@ -338,7 +338,7 @@ namespace DP
             labelTdata.Text = Int32ToString2point(psys.jiemaBuf[1]) + cbUnit1.Text;
             labelRHdata.Text = Int32ToString2point(psys.jiemaBuf[2]) + cbUnit2.Text;
 
-            // The register holds a signed dew point scaled by register 4. The (short) cast
+            // The register holds a signed DP scaled by register 4. The (short) cast
             // restores negatives: 0xFF38 with a divisor of 100 gives -200/100 = -2.00. A divisor
             // of 0 produces infinity or NaN instead of throwing. Divisors outside 1/100/1000/10000
             // leave the label unchanged.
@@ -498,7 +498,7 @@ namespace DP
             comboBoxOutput_Rh.Enabled = false;
 
 
-            // p3 selects which analog output ranges can be edited: 1 enables dew point only, 2
+            // p3 selects which analog output ranges can be edited: 1 enables DP only, 2
             // enables T/RH, 3 enables all, 4 uses entry 2, and any other value uses entry 3 with
             // everything disabled.
             switch (p3)
@@ -599,7 +599,7 @@ namespace DP
 
 
             // Alarm styles can only be edited when p4 is 1. Even then, the T/RH styles stay locked
-            // when p1 is 0, and the dew-point style stays locked when p2 is 0.
+            // when p1 is 0, and the DP style stays locked when p2 is 0.
             switch (p4)
             {
                 case 0:

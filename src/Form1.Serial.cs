@@ -543,8 +543,7 @@ namespace DP
                                                     // The combo box index maps to the input-type code
                                                     // the gauge uses: 0 → 0, 1 → 11, 2 → 12. Any other
                                                     // index, including −1 when nothing is selected,
-                                                    // sends 11, which the existing comment marks as
-                                                    // 4~20mA.
+                                                    // sends 11, that is 4~20mA.
                                                     index = CbInputSt1.SelectedIndex;
                                                     switch (index)
                                                     {

@@ -6,7 +6,7 @@ using Xunit;
 namespace DP.Tests
 {
     /// <summary>
-    /// Jobs 5 to 16 of shared/JOBS.md: each write button, through SentCmd and timerSerial_Tick,
+    /// Each write button, through SentCmd and timerSerial_Tick,
     /// to the gauge stand-in and back into the window on the next read.
     /// </summary>
     public class WriteTests : IDisposable
