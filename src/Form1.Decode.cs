@@ -699,7 +699,7 @@ namespace DP
             psys.ADC2 = psys.jiemaBuf[59];
             psys.ADC3 = psys.jiemaBuf[60];
 
-            comboxBatu.Text = System.Convert.ToString(psys.jiemaBuf[10]);
+            comboBoxBaud.Text = System.Convert.ToString(psys.jiemaBuf[10]);
             switch (psys.jiemaBuf[11])
             {
                 case 0: comboBoxParity.SelectedIndex = 0;
@@ -732,14 +732,14 @@ namespace DP
             {
                 comboBoxStopBits.Enabled = true;
                 comboBoxParity.Enabled = true;
-                comboxBatu.Enabled = true;
+                comboBoxBaud.Enabled = true;
                 lbRs485Stu.Visible = true;
             }
             else
             {
                 comboBoxStopBits.Enabled = false;
                 comboBoxParity.Enabled = false;
-                comboxBatu.Enabled = false;
+                comboBoxBaud.Enabled = false;
                 lbRs485Stu.Visible = false;
             }
 
@@ -925,8 +925,8 @@ namespace DP
             psys.TxdBuf[3] = System.Convert.ToByte(length & 0xFF);
             // ToUInt16 takes baud rates up to 65535, such as 38400 and 57600; a larger text throws
             // before anything is sent.
-            psys.TxdBuf[4] = System.Convert.ToByte((System.Convert.ToUInt16(comboxBatu.Text)) >> 8);
-            psys.TxdBuf[5] = System.Convert.ToByte((System.Convert.ToUInt16(comboxBatu.Text)) & 0xff);
+            psys.TxdBuf[4] = System.Convert.ToByte((System.Convert.ToUInt16(comboBoxBaud.Text)) >> 8);
+            psys.TxdBuf[5] = System.Convert.ToByte((System.Convert.ToUInt16(comboBoxBaud.Text)) & 0xff);
 
             // Parity is sent as the combo index, which matches the 0/1/2 mapping used when
             // decoding register 11.

@@ -123,8 +123,8 @@ namespace DP
         private Button BtCalibration;
         private TextBox tbPassWord;
         private Label labelProductNum;
-        private ComboBox comboxBatu;
-        private ComboBox comboBbatu;
+        private ComboBox comboBoxBaud;
+        private ComboBox comboBBaud;
         private PictureBox pictureboxSerial;
         private Label label20;
         private TextBox TbTimect;
@@ -308,7 +308,7 @@ namespace DP
             Handle1 = this.Handle;
             // Index 0 of each box is the default line setting shown before the user picks one.
             // These boxes must already hold items from the designer, or the assignment throws.
-            comboxBatu.SelectedIndex = 0;
+            comboBoxBaud.SelectedIndex = 0;
             comboBoxParity.SelectedIndex = 0;
             comboBoxStopBits.SelectedIndex = 0;
 

@@ -67,13 +67,13 @@ namespace DP
             this.label27 = new System.Windows.Forms.Label();
             this.tbNewId = new System.Windows.Forms.TextBox();
             this.label14 = new System.Windows.Forms.Label();
-            this.comboxBatu = new System.Windows.Forms.ComboBox();
+            this.comboBoxBaud = new System.Windows.Forms.ComboBox();
             this.label24 = new System.Windows.Forms.Label();
             this.comboBoxParity = new System.Windows.Forms.ComboBox();
             this.label11 = new System.Windows.Forms.Label();
             this.comboBoxStopBits = new System.Windows.Forms.ComboBox();
             this.label32 = new System.Windows.Forms.Label();
-            this.comboBbatu = new System.Windows.Forms.ComboBox();
+            this.comboBBaud = new System.Windows.Forms.ComboBox();
             this.button7 = new System.Windows.Forms.Button();
             this.lbRs485Stu = new System.Windows.Forms.Label();
             this.groupBox9 = new System.Windows.Forms.GroupBox();
@@ -542,13 +542,13 @@ namespace DP
             this.RS485.Controls.Add(this.label27);
             this.RS485.Controls.Add(this.tbNewId);
             this.RS485.Controls.Add(this.label14);
-            this.RS485.Controls.Add(this.comboxBatu);
+            this.RS485.Controls.Add(this.comboBoxBaud);
             this.RS485.Controls.Add(this.label24);
             this.RS485.Controls.Add(this.comboBoxParity);
             this.RS485.Controls.Add(this.label11);
             this.RS485.Controls.Add(this.comboBoxStopBits);
             this.RS485.Controls.Add(this.label32);
-            this.RS485.Controls.Add(this.comboBbatu);
+            this.RS485.Controls.Add(this.comboBBaud);
             this.RS485.Controls.Add(this.button7);
             this.RS485.Controls.Add(this.lbRs485Stu);
             this.RS485.Location = new System.Drawing.Point(8, 282);
@@ -591,16 +591,16 @@ namespace DP
             this.label14.Size = new System.Drawing.Size(84, 16);
             this.label14.Text = "Baud";
             // 
-            // comboxBatu
+            // comboBoxBaud
             // 
-            this.comboxBatu.Items.AddRange(new object[] {
+            this.comboBoxBaud.Items.AddRange(new object[] {
             "9600",
             "4800",
             "2400",
             "19200"});
-            this.comboxBatu.Location = new System.Drawing.Point(100, 73);
-            this.comboxBatu.Name = "comboxBatu";
-            this.comboxBatu.Size = new System.Drawing.Size(80, 21);
+            this.comboBoxBaud.Location = new System.Drawing.Point(100, 73);
+            this.comboBoxBaud.Name = "comboBoxBaud";
+            this.comboBoxBaud.Size = new System.Drawing.Size(80, 21);
             // 
             // label24
             // 
@@ -643,12 +643,12 @@ namespace DP
             this.label32.Size = new System.Drawing.Size(84, 16);
             this.label32.Text = "Spare";
             // 
-            // comboBbatu
+            // comboBBaud
             // 
-            this.comboBbatu.Enabled = false;
-            this.comboBbatu.Location = new System.Drawing.Point(100, 151);
-            this.comboBbatu.Name = "comboBbatu";
-            this.comboBbatu.Size = new System.Drawing.Size(80, 21);
+            this.comboBBaud.Enabled = false;
+            this.comboBBaud.Location = new System.Drawing.Point(100, 151);
+            this.comboBBaud.Name = "comboBBaud";
+            this.comboBBaud.Size = new System.Drawing.Size(80, 21);
             // 
             // button7
             // 

@@ -64,7 +64,7 @@ namespace DP.Tests
                 Assert.Equal("MFDP0110", Ui.Get<Label>(form, "labelProductNum").Text);
                 Assert.Equal("23.45℃", Ui.Get<Label>(form, "labelTdata").Text);
                 Assert.Equal("45.12%RH", Ui.Get<Label>(form, "labelRHdata").Text);
-                Assert.Equal("4800", Ui.Get<ComboBox>(form, "comboxBatu").Text);
+                Assert.Equal("4800", Ui.Get<ComboBox>(form, "comboBoxBaud").Text);
                 Assert.Equal(2, Ui.Get<ComboBox>(form, "comboBoxParity").SelectedIndex);
                 Assert.Equal(1, Ui.Get<ComboBox>(form, "comboBoxStopBits").SelectedIndex);
                 Assert.Equal("7", Ui.Get<TextBox>(form, "TbCurr485iD").Text);

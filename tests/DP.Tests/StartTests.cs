@@ -17,7 +17,7 @@ namespace DP.Tests
                 var names = (string[])serial.GetMethod("GetPortNames").Invoke(null, null);
                 Assert.Equal(names, ports.Items.Cast<string>());
                 Assert.Equal(0, ports.SelectedIndex);
-                Assert.Equal(0, Ui.Get<ComboBox>(form, "comboxBatu").SelectedIndex);
+                Assert.Equal(0, Ui.Get<ComboBox>(form, "comboBoxBaud").SelectedIndex);
                 Assert.Equal(0, Ui.Get<ComboBox>(form, "comboBoxParity").SelectedIndex);
                 Assert.Equal(0, Ui.Get<ComboBox>(form, "comboBoxStopBits").SelectedIndex);
                 Assert.Equal(Color.Black, Ui.Get<PictureBox>(form, "pictureboxSerial").BackColor);

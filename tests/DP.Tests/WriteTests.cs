@@ -167,7 +167,7 @@ namespace DP.Tests
         public void Rs485SettingsAndNewAddress()
         {
             Start();
-            Set("comboxBatu", "38400");
+            Set("comboBoxBaud", "38400");
             Pick("comboBoxParity", 2);
             Pick("comboBoxStopBits", 1);
             Set("tbNewId", "9");
@@ -177,7 +177,7 @@ namespace DP.Tests
             Assert.Equal("9", Get<TextBox>("TbCurr485iD").Text);
             // Past the 0xff cycles: the reads now reach the gauge only at the new address.
             psys.TryCnt = 35;
-            Reads("comboxBatu=38400", "comboBoxParity=Even", "comboBoxStopBits=2", "labelProductNum=MFDP1231");
+            Reads("comboBoxBaud=38400", "comboBoxParity=Even", "comboBoxStopBits=2", "labelProductNum=MFDP1231");
             Assert.Equal(35, psys.TryCnt);
             Assert.Equal("9", Get<TextBox>("TbCurr485iD").Text);
         }
