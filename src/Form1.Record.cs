@@ -79,16 +79,11 @@ namespace DP
                 MessageBox.Show("please choose serial port,then open");
                 return;
             }
-            string filename, fn;
-            filename = "";
-            fn = "";
             SaveFileDialog savefiledialog = new SaveFileDialog();
             savefiledialog.Filter = "2003 xls files(*.xls)|*.xls";
 
             // The time uses underscores because ':' is not allowed in Windows file names.
-            fn = "MFDP" + DateTime.Now.ToString("yyyy-MM-dd HH_mm_ss");
-
-            savefiledialog.FileName = fn;
+            savefiledialog.FileName = "MFDP" + DateTime.Now.ToString("yyyy-MM-dd HH_mm_ss");
             savefiledialog.AddExtension = true;
             savefiledialog.RestoreDirectory = true;
 
@@ -121,8 +116,7 @@ namespace DP
             {
                 btRecord.Text = "Pause Record";
 
-                filename = savefiledialog.FileName.ToString();
-                psys.excelPath = filename;
+                psys.excelPath = savefiledialog.FileName;
 
                 try
                 {
